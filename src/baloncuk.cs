@@ -1,0 +1,34 @@
+using UnityEngine;
+
+public class baloncuk : MonoBehaviour {
+	
+	public Vector3[] baloncukKonumlar;
+	public Transform konumRandom;
+	public GameObject baloncukObject;
+
+	public float time = 0.75f;
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+		if(time > 0){
+
+			time-=Time.deltaTime;
+			if(time<0){
+				int randomKonumlar=Random.Range(1,5);
+				konumRandom.position=baloncukKonumlar[randomKonumlar-1];
+				GameObject tmp=Instantiate(baloncukObject,konumRandom.position,konumRandom.rotation) as GameObject;
+				time=0.75f;
+			}
+
+
+
+		}
+	}
+
+}

@@ -1,0 +1,60 @@
+using UnityEngine;
+
+public class hikaye44 : MonoBehaviour {
+	
+	public GameObject hikaye1;
+	public GameObject hikaye2;
+	public GameObject hikaye3;
+
+	public GameObject hikayeSes;
+
+	private GameObject hik1;
+	private GameObject hik2;
+	private GameObject hik3;
+	
+	public GameObject arkaplanPos;
+	private float timer=12.0f;
+	private int kontrol=1;
+	private float timer2=3.0f;
+	
+	// Update is called once per frame
+	void Update () {
+		
+		
+		
+		if(timer2>0){
+			timer2-=Time.deltaTime;
+			if(timer2<0){
+				
+				GameObject tmp=Instantiate(hikayeSes,transform.position,transform.rotation) as GameObject;
+				
+			}}
+		
+		if(timer>0){
+			timer-=Time.deltaTime;
+			if(timer<0){
+				
+				if(kontrol==1){
+					
+					Destroy(GameObject.Find("arkaplan5"));
+					
+					hik2=Instantiate(hikaye2,transform.position,transform.rotation) as GameObject;
+					kontrol++;}
+				else if(kontrol==2){
+					
+					Destroy(hik2.gameObject);
+					
+					hik3=Instantiate(hikaye3,transform.position,transform.rotation) as GameObject;
+					kontrol++;}
+				else if(kontrol==3){
+					
+					Application.LoadLevel(2);
+				}
+				
+				
+				timer=12.0f;
+			}
+		}
+		
+		
+	}	}
