@@ -65,7 +65,7 @@ public class bolumSec : MonoBehaviour {
 	}
 	public void Bolum2(){
 
-		if(PlayerPrefs.GetInt("toplamMD")>200){		
+		if(PlayerPrefs.GetInt("toplamMD")>=200){		
 			Application.LoadLevel(5);
 			restartDeger=2;
 		}
@@ -75,7 +75,7 @@ public class bolumSec : MonoBehaviour {
 
 	public void Bolum3(){
 		
-		if(PlayerPrefs.GetInt("toplamMD")>300){		
+		if(PlayerPrefs.GetInt("toplamMD")>=300){		
 			Application.LoadLevel(6);
 			restartDeger=3;
 		}
@@ -85,7 +85,7 @@ public class bolumSec : MonoBehaviour {
 
 	public void Final(){
 
-		if(PlayerPrefs.GetInt("toplamMD")>400){
+		if(PlayerPrefs.GetInt("toplamMD")>=400){
 			if(PlayerPrefs.GetInt("dilDeger")==1){
 					Application.LoadLevel(12);
 			}
