@@ -30,17 +30,16 @@ public static class Oyun {
 
 	public static string Komut(string satir) {
 		var s = satir.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+		var komut = s.FirstOrDefault();
 		var ad = s.Length == 2 ? s[1] : "";
-		var nesne = Sahne.nesneler.FirstOrDefault(g => ad != "" && g.name.StartsWith(ad));
-		var betik = Sahne.nesneler.SelectMany(g => g.GetComponents<MonoBehaviour>()).FirstOrDefault(b => b.GetType().GetMethod(ad, Acik) != null);
 		int kare = 1;
-		if (s.Length == 1 && s[0] == "geri")
+		if (s.Length == 1 && komut == "geri")
 			Input.basilan = KeyCode.Escape;
-		else if (s.FirstOrDefault() == "tikla" && betik != null)
+		else if (komut == "tikla" && Sahne.nesneler.SelectMany(g => g.GetComponents<MonoBehaviour>()).FirstOrDefault(b => b.GetType().GetMethod(ad, Acik) != null) is MonoBehaviour betik)
 			betik.GetType().GetMethod(ad, Acik).Invoke(betik, null);
-		else if (s.FirstOrDefault() == "dokun" && nesne != null)
+		else if (komut == "dokun" && Sahne.nesneler.FirstOrDefault(g => ad != "" && g.name.StartsWith(ad)) is GameObject nesne)
 			Sahne.Dokun(nesne);
-		else if (s.FirstOrDefault() == "bekle" && float.TryParse(ad, out var sure) && sure >= 0)
+		else if (komut == "bekle" && float.TryParse(ad, out var sure) && sure >= 0)
 			kare = (int)Math.Round(sure / Adim);
 		else
 			return "anlaşılmadı (tikla METOT, dokun AD, geri, bekle SANIYE): " + satir;

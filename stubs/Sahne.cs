@@ -19,7 +19,7 @@ namespace UnityEngine {
 		}
 
 		public static void Dokun(GameObject g) {
-			foreach (var b in g.bilesenler.OfType<MonoBehaviour>().ToList())
+			foreach (var b in g.bilesenler.OfType<MonoBehaviour>())
 				Cagir(b, "OnMouseDown");
 		}
 
