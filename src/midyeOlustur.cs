@@ -144,7 +144,7 @@ public class midyeOlustur : MonoBehaviour {
 				
 				
 
-				if( midyeDeger>=0 && midyeDeger<=50){
+				if( midyeDeger<=50){
 					kestaneTimer=5.0f;
 				}
 				else if( midyeDeger>=51 && midyeDeger<=100){

@@ -121,7 +121,7 @@ public class OyunTestleri {
 		Assert.NotSame(yeni, Sahne.nesneler.Single(g => g.name is "midye(Clone)" or "midyeBeyazInci(Clone)"));
 	}
 
-	[Theory, InlineData(50, 5), InlineData(51, 4), InlineData(101, 3), InlineData(201, 2), InlineData(301, 1.5), InlineData(501, 1)]
+	[Theory, InlineData(-10, 5), InlineData(50, 5), InlineData(51, 4), InlineData(101, 3), InlineData(201, 2), InlineData(301, 1.5), InlineData(501, 1)]
 	public void KestaneHizi(int skor, float sure) {
 		Ac(4);
 		Olustur().midyeDeger = skor;
