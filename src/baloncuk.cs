@@ -22,7 +22,7 @@ public class baloncuk : MonoBehaviour {
 			if(time<0){
 				int randomKonumlar=Random.Range(1,5);
 				konumRandom.position=baloncukKonumlar[randomKonumlar-1];
-				GameObject tmp=Instantiate(baloncukObject,konumRandom.position,konumRandom.rotation) as GameObject;
+				Instantiate(baloncukObject,konumRandom.position,konumRandom.rotation);
 				time=0.75f;
 			}
 

@@ -15,7 +15,7 @@ public class dokunKaybetSpec : MonoBehaviour {
 		
 		Destroy(gameObject);
 
-		GameObject tmp=Instantiate(beyazInci,transform.position,transform.rotation) as GameObject;
+		Instantiate(beyazInci,transform.position,transform.rotation);
 		GameObject.Find("randomPos").GetComponent<midyeOlustur>().kayboldu=true;
 	}
 	

@@ -28,7 +28,7 @@ public class hikaye : MonoBehaviour {
 			timer2-=Time.deltaTime;
 			if(timer2<0){
 				
-				GameObject tmp=Instantiate(hikayeSes,transform.position,transform.rotation) as GameObject;
+				Instantiate(hikayeSes,transform.position,transform.rotation);
 				
 			}}
 		

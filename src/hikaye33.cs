@@ -29,7 +29,7 @@ public class hikaye33 : MonoBehaviour {
 			timer2-=Time.deltaTime;
 			if(timer2<0){
 
-				GameObject tmp=Instantiate(hikayeSes,transform.position,transform.rotation) as GameObject;
+				Instantiate(hikayeSes,transform.position,transform.rotation);
 			
 			}}
 		

@@ -26,7 +26,7 @@ public class hikaye44 : MonoBehaviour {
 			timer2-=Time.deltaTime;
 			if(timer2<0){
 				
-				GameObject tmp=Instantiate(hikayeSes,transform.position,transform.rotation) as GameObject;
+				Instantiate(hikayeSes,transform.position,transform.rotation);
 				
 			}}
 		

@@ -15,7 +15,7 @@ void OnMouseDown(){
 		Destroy(gameObject);
 
 
-	GameObject tmp=Instantiate(kestane,transform.position,transform.rotation) as GameObject;
+	Instantiate(kestane,transform.position,transform.rotation);
 
 
 	GameObject.Find("randomPos").GetComponent<midyeOlustur>().kayboldu=true;

@@ -59,7 +59,7 @@ public class midyeOlustur : MonoBehaviour {
 		randomKonum=Random.Range(1,50);
 		transform.position=konumlar[randomKonum-1];
 		
-		GameObject tmp=Instantiate(midye,transform.position,transform.rotation) as GameObject;
+		Instantiate(midye,transform.position,transform.rotation);
 		
 		
 		//Oyun skorunu yazdırma
@@ -90,10 +90,10 @@ public class midyeOlustur : MonoBehaviour {
 				randomObje=Random.Range(1,9);
 				
 				if(randomObje==1){
-					GameObject tmp1=Instantiate(midyeBeyazInci,transform.position,transform.rotation) as GameObject;
+					Instantiate(midyeBeyazInci,transform.position,transform.rotation);
 				}
 				else{
-					GameObject tmp=Instantiate(midye,transform.position,transform.rotation) as GameObject;
+					Instantiate(midye,transform.position,transform.rotation);
 				}
 				
 				
@@ -140,7 +140,7 @@ public class midyeOlustur : MonoBehaviour {
 				int kestaneRandomKonum=Random.Range(1,50);
 				transform.position=konumlar[kestaneRandomKonum-1];
 			
-				GameObject tmp=Instantiate(kestane,transform.position,transform.rotation) as GameObject;
+				Instantiate(kestane,transform.position,transform.rotation);
 				
 				
 

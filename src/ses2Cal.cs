@@ -14,7 +14,7 @@ public class ses2Cal : MonoBehaviour {
 		if(timer>0){
 			timer-=Time.deltaTime;
 			if(timer<0){
-				GameObject tmp=Instantiate(fonSes2,transform.position,transform.rotation) as GameObject;
+				Instantiate(fonSes2,transform.position,transform.rotation);
 			}}
 	}
 }
