@@ -20,8 +20,8 @@ public class baloncuk : MonoBehaviour {
 
 			time-=Time.deltaTime;
 			if(time<0){
-				int randomKonumlar=Random.Range(1,5);
-				konumRandom.position=baloncukKonumlar[randomKonumlar-1];
+				int randomKonum=Random.Range(1,5);
+				konumRandom.position=baloncukKonumlar[randomKonum-1];
 				Instantiate(baloncukObject,konumRandom.position,konumRandom.rotation);
 				time=0.75f;
 			}

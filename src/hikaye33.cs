@@ -9,10 +9,10 @@ public class hikaye33 : MonoBehaviour {
 
 	public GameObject hikayeSes;
 
-	private GameObject hik11;
-	private GameObject hik22;
-	private GameObject hik33;
-	private GameObject hik44;
+	private GameObject hik1;
+	private GameObject hik2;
+	private GameObject hik3;
+	private GameObject hik4;
 
 	public GameObject arkaplanPos;
 	private float timer=10.5f;
@@ -42,17 +42,17 @@ public class hikaye33 : MonoBehaviour {
 
 					Destroy(GameObject.Find("arkaplan1"));
 				
-					hik22=Instantiate(hikaye2,transform.position,transform.rotation) as GameObject;
+					hik2=Instantiate(hikaye2,transform.position,transform.rotation) as GameObject;
 					kontrol++;}
 				else if(kontrol==2){
 					
-					Destroy(hik22.gameObject);
+					Destroy(hik2.gameObject);
 					
-					hik33=Instantiate(hikaye3,transform.position,transform.rotation) as GameObject;
+					hik3=Instantiate(hikaye3,transform.position,transform.rotation) as GameObject;
 					kontrol++;}
 				else if(kontrol==3){
-				Destroy(hik33.gameObject);
-				hik44=Instantiate(hikaye4,transform.position,transform.rotation) as GameObject;
+				Destroy(hik3.gameObject);
+				hik4=Instantiate(hikaye4,transform.position,transform.rotation) as GameObject;
 				kontrol++;}
 				else if(kontrol==4){
 
